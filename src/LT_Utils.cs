@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+
+namespace Isolator_2._0
+{
+    /// <summary>
+    /// Helpers for splitting delimited strings such as the backslash-separated names in names.
+    /// </summary>
+    internal class LT_Utils
+    {
+        /// <summary>
+        /// Returns one field of sourceString, split on Separator. A positive Number counts from the
+        /// left and a negative one from the right. Zero, or a count beyond the number of fields,
+        /// returns an empty string. sourceString needs at least one Separator. Example: "a\b\c"
+        /// with 2 gives "b", and with -1 gives "c".
+        /// </summary>
+        public static string WfStr(string sourceString, int Number, char Separator = '\\')
+        {
+            string result = "";
+            if (String.IsNullOrEmpty(sourceString))
+                return result;
+            List<int> separatorindexes = new List<int>();
+            // Position 0 acts as a virtual separator before the first field, and Length acts as
+            // one after the last field.
+            separatorindexes.Add(0);
+            int res;
+            int j = 0;
+            while (true)
+            {
+                j = sourceString.IndexOf(Separator, j);
+                if (j == -1) break;
+                separatorindexes.Add(j);
+                j++;
+            }
+            separatorindexes.Add(sourceString.Length);
+            res = separatorindexes.Count - 1;
+            if (separatorindexes.Count == 0)
+                return result;
+            // A leading Separator lowers the field count by one.
+            if (sourceString.Substring(0, sourceString.IndexOf(Separator)).Length == 0) res--;
+            if (sourceString.Substring((sourceString.LastIndexOf(Separator))).Length == 0) res--;
+
+            if ((Math.Abs(Number) > res) || (Number == 0))
+                return result;
+            if (Number > 0)
+            {
+                result = sourceString.Substring(separatorindexes[Number - 1] + 1, separatorindexes[Number] - separatorindexes[Number - 1] - 1);
+            }
+            else
+            {
+                // res + Number locates the field from the right. With "a\b\c", res is 3, so -1
+                // reads the part between indexes 3 and 5, giving "c".
+                result = sourceString.Substring(separatorindexes[res + Number] + 1, separatorindexes[res + Number + 1] - separatorindexes[res + Number] - 1);
+            }
+            return result;
+        }
+    }
+}
