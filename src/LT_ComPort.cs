@@ -431,7 +431,6 @@ namespace Isolator_2._0
             COMPort = new SerialPort(Port, 9600, Parity.None, 8, StopBits.One);
             COMPort.ReadBufferSize = 10100;
             COMPort.WriteBufferSize = 10100;
-            COMPort.DiscardNull = false;
             COMPort.ReadTimeout = 1000;
 
             // Retries Open every 200 ms with no limit, so this call does not return while the port

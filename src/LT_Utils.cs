@@ -20,9 +20,9 @@ namespace Isolator_2._0
             if (String.IsNullOrEmpty(sourceString))
                 return result;
             List<int> separatorindexes = new List<int>();
-            // Position 0 acts as a virtual separator before the first field, and Length acts as
+            // Position -1 acts as a virtual separator before the first field, and Length acts as
             // one after the last field.
-            separatorindexes.Add(0);
+            separatorindexes.Add(-1);
             int res;
             int j = 0;
             while (true)
