@@ -62,11 +62,12 @@ namespace Isolator_2._0
 
         /// <summary>
         /// Starts a new polling thread on every call. The thread loops forever and has no stop
-        /// flag.
+        /// flag; it runs in the background, so it ends with the program.
         /// </summary>
         public void Refresh()
         {
             Com_Refresher = new Thread(thRefresher);
+            Com_Refresher.IsBackground = true;
             Com_Refresher.Start();
             IsRefreshing = true;
         }
@@ -133,8 +134,9 @@ namespace Isolator_2._0
                         if (IsConnected == false)
                         {
                             // After the first connection, COMPort keeps its old port name, and
-                            // later reconnects reuse that name rather than querying WMI.
-                            if (COMPort != null)
+                            // later reconnects reuse that name while WMI still lists the device
+                            // there; otherwise WMI is asked where the device is now.
+                            if ((COMPort != null) && (CHeckComPortbyDeviceID(COMPort.PortName) == true))
                             {
                                 Connect(COMPort.PortName);
                                 // Connect blocks until the port opens, so IsChecking is set only

@@ -36,9 +36,14 @@ namespace Isolator_2._0
             res = separatorindexes.Count - 1;
             if (separatorindexes.Count == 0)
                 return result;
-            // A leading Separator lowers the field count by one.
-            if (sourceString.Substring(0, sourceString.IndexOf(Separator)).Length == 0) res--;
-            if (sourceString.Substring((sourceString.LastIndexOf(Separator))).Length == 0) res--;
+            // A leading Separator takes the place of the virtual one, and it and a trailing
+            // Separator each lower the field count by one.
+            if (sourceString.Substring(0, sourceString.IndexOf(Separator)).Length == 0)
+            {
+                separatorindexes.RemoveAt(0);
+                res--;
+            }
+            if (sourceString.Substring((sourceString.LastIndexOf(Separator) + 1)).Length == 0) res--;
 
             if ((Math.Abs(Number) > res) || (Number == 0))
                 return result;

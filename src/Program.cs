@@ -4,7 +4,7 @@ namespace Isolator_2._0
 {
     /// <summary>
     /// Starts the port watcher and prints one line for each event it raises, leaving out a line
-    /// that repeats the last one printed.
+    /// that repeats the last one printed, until the program is ended.
     /// </summary>
     internal static class Program
     {
@@ -26,6 +26,7 @@ namespace Isolator_2._0
             comPort.onComPortLost += () => Print("lost " + comPort.Port);
             comPort.onComPortWrongDevice += () => Print("wrong device " + comPort.DeviceID);
             comPort.Refresh();
+            comPort.Com_Refresher.Join();
         }
     }
 }

@@ -79,7 +79,7 @@ public class LT_ComPortTests : IDisposable
     private void Start()
     {
         comPort.Refresh();
-        comPort.Com_Refresher.IsBackground = true;
+        Assert.True(comPort.Com_Refresher.IsBackground);
         WaitUntil(() => EventsFrom("wrong device").Length > 0);
     }
 
@@ -139,19 +139,22 @@ public class LT_ComPortTests : IDisposable
     }
 
     [Fact]
-    public void ReportsAClosedPortLostAndReopensItOnceItCanBeOpened()
+    public void ReportsAClosedPortLostAndReconnectsWhereverTheDeviceComesBack()
     {
         Start();
         Plug("/dev/ttyACM54", Device);
         WaitUntil(() => comPort.IsChecking);
         Run("unplug", "/dev/ttyACM54");
-        comPort.Disconnect();
-        WaitUntil(() => !comPort.IsChecking);
-        Thread.Sleep(500);
-        Assert.Equal(new[] { "lost /dev/ttyACM54" }, EventsFrom("lost /dev/ttyACM54"));
-        Plug("/dev/ttyACM54", "USB\\VID_1234&PID_0001\\0001");
+        comPort.COMPort.Close();
+        WaitUntil(() => !comPort.Last_Ports.Contains("/dev/ttyACM54"));
+        Assert.Equal(new[] { "lost /dev/ttyACM54", "wrong device" }, EventsFrom("lost /dev/ttyACM54"));
+        Plug("/dev/ttyACM55", Device);
         WaitUntil(() => comPort.IsChecking);
-        Assert.Equal(new[] { "lost /dev/ttyACM54", "connected /dev/ttyACM54" }, EventsFrom("lost /dev/ttyACM54"));
+        Assert.Equal(new[] { "found /dev/ttyACM55", "connected /dev/ttyACM55" }, EventsFrom("found /dev/ttyACM55"));
+        comPort.COMPort.Close();
+        WaitUntil(() => !comPort.IsChecking);
+        WaitUntil(() => comPort.IsChecking);
+        Assert.Equal(new[] { "lost /dev/ttyACM55", "connected /dev/ttyACM55" }, EventsFrom("lost /dev/ttyACM55"));
         Assert.True(comPort.COMPort.IsOpen);
     }
 }

@@ -14,6 +14,15 @@ public class LT_UtilsTests
     }
 
     [Fact]
+    public void WfStrCountsNoFieldBeforeALeadingOrAfterATrailingSeparator()
+    {
+        Assert.Equal("a", LT_Utils.WfStr("\\a\\b", 1));
+        Assert.Equal("b", LT_Utils.WfStr("\\a\\b", -1));
+        Assert.Equal("b", LT_Utils.WfStr("a\\b\\", -1));
+        Assert.Equal("", LT_Utils.WfStr("a\\b\\", 3));
+    }
+
+    [Fact]
     public void WfStrGivesAnEmptyStringOutsideTheFields()
     {
         Assert.Equal("", LT_Utils.WfStr("a\\b\\c", 0));
