@@ -285,7 +285,7 @@ namespace Isolator_2._0
                     {
                         break;
                     }
-                    buffer.AppendLine(name.ToString());
+                    buffer.AppendLine(name);
                     break; 
                 }
                 return buffer.ToString();
@@ -344,7 +344,7 @@ namespace Isolator_2._0
                 ManagementObject obj = (from x in mbs.Get().Cast<ManagementObject>() select x).FirstOrDefault();
                 if (obj != null)
                 {
-                    string device = ((ManagementObject)obj)["DeviceID"].ToString();
+                    string device = obj["DeviceID"].ToString();
 
                     if (device != null)
                     {
