@@ -23,7 +23,7 @@ namespace Isolator_2._0
             // Position -1 acts as a virtual separator before the first field, and Length acts as
             // one after the last field.
             separatorindexes.Add(-1);
-            int res;
+            int fieldcount;
             int j = 0;
             while (true)
             {
@@ -33,7 +33,7 @@ namespace Isolator_2._0
                 j++;
             }
             separatorindexes.Add(sourceString.Length);
-            res = separatorindexes.Count - 1;
+            fieldcount = separatorindexes.Count - 1;
             if (separatorindexes.Count == 0)
                 return result;
             // A leading Separator takes the place of the virtual one, and it and a trailing
@@ -41,11 +41,11 @@ namespace Isolator_2._0
             if (sourceString.Substring(0, sourceString.IndexOf(Separator)).Length == 0)
             {
                 separatorindexes.RemoveAt(0);
-                res--;
+                fieldcount--;
             }
-            if (sourceString.Substring((sourceString.LastIndexOf(Separator) + 1)).Length == 0) res--;
+            if (sourceString.Substring((sourceString.LastIndexOf(Separator) + 1)).Length == 0) fieldcount--;
 
-            if ((Math.Abs(Number) > res) || (Number == 0))
+            if ((Math.Abs(Number) > fieldcount) || (Number == 0))
                 return result;
             if (Number > 0)
             {
@@ -53,9 +53,9 @@ namespace Isolator_2._0
             }
             else
             {
-                // res + Number locates the field from the right. With "a\b\c", res is 3, so -1
-                // reads the part between indexes 3 and 5, giving "c".
-                result = sourceString.Substring(separatorindexes[res + Number] + 1, separatorindexes[res + Number + 1] - separatorindexes[res + Number] - 1);
+                // fieldcount + Number locates the field from the right. With "a\b\c", fieldcount is 3,
+                // so -1 reads the part between indexes 3 and 5, giving "c".
+                result = sourceString.Substring(separatorindexes[fieldcount + Number] + 1, separatorindexes[fieldcount + Number + 1] - separatorindexes[fieldcount + Number] - 1);
             }
             return result;
         }
